@@ -20,8 +20,8 @@ public class SoundInImpact : MonoBehaviour
 
         if(collision.gameObject.tag != "Bullet" && impactForce > 3f)
         {
-            // Example: impactForce 4 gives (4 - 0.4) / 0.6 = 6; AudioSource clamps volume to 0–1.
-            audioSource.volume = (impactForce - 0.4f) / 0.6f;
+            // Example: impactForce 4 gives (4 - 0.4) / 6 = 0.6; AudioSource clamps volume to 0–1.
+            audioSource.volume = (impactForce - 0.4f) / 6f;
             audioSource.PlayOneShot(sounds);
         }
     }
